@@ -591,12 +591,11 @@ public class BlueWave : MonoBehaviour {
 
 	/// <summary>
 	/// This clears all waves and makes every button clickable so the extended mode starts empty.
-	/// The text it writes uses a colon, which float.Parse may reject if it runs later.
 	/// </summary>
 	public void blueWaveActivated()
 	{
-		inputHeight.text = "000:00";
-		inputWidth.text = "000:00";
+		inputHeight.text = "000,00";
+		inputWidth.text = "000,00";
 
 		radioWaves.enabled = false;
 		blueWaves.enabled = false;
@@ -663,14 +662,14 @@ public class BlueWave : MonoBehaviour {
 		switch(secretNumber)
 		{
 		    case 0:
-			    // Runs after the one-second hold. Finding this picture while secret 5 is also
+			    // Runs after the one-second hold. Finding this picture while secret06 is also
 			    // showing sets the both-pictures flag. Case 5 checks the same pair the other way
 			    // round, so the order in which the two are found does not matter.
 			    yield return new WaitForSeconds(1f);
 			    if(rHeight == HiddenMessageRadio01.ToString() && rWidth == HiddenMessageRadio02.ToString())
 			    {
 				    secret01Revealed = true;
-                    if (secret05Revealed)
+                    if (secret06Revealed)
                     {
                         gm.hasfoundBothPicturesatsametimeBlueway = true;
                     }

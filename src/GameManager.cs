@@ -544,8 +544,7 @@ public class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Repeats the stage checks of GoHome. Unlike GoHome, the mail-password branch here does not
-    /// swap the mail or RDV canvases.
+    /// Repeats the stage checks of GoHome.
     /// </summary>
     public void GoBackToMenu( Canvas thecanvasIGoFrom)
     {
@@ -563,6 +562,8 @@ public class GameManager : MonoBehaviour
         }
         else if (areussiatrouverlemdpdumail && hasseenPhotoLab)
         {
+            mailCanvas = MailCanvasNewNew;
+            RDVMail=bluewaveachatMail;
             areussiatrouverlemdpdumail = false;
             fbCanvas = FbUnlockedCanvas02;
             newsUpdate.enabled = true;
