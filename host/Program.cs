@@ -63,27 +63,35 @@ while (!quit && (line = Console.ReadLine()) != null)
     }
     catch (Exception e)
     {
-        Console.WriteLine($"{e.GetType().Name}: {e.Message}");
+        PrintError(e);
     }
 }
 
 void Click(string name, string[] args)
 {
-    var method = new MonoBehaviour[] { scene.gm, scene.blueWave }
-        .SelectMany(script => script.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
-        .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length)
-        ?? throw new ArgumentException($"no click {name} with {args.Length} argument(s)");
+    var (script, method) = scene.scripts
+        .SelectMany(s => s.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Select(m => (s, m)))
+        .FirstOrDefault(pair => pair.m.Name == name && pair.m.GetParameters().Length == args.Length);
+    if (method == null)
+    {
+        throw new ArgumentException($"no click {name} with {args.Length} argument(s)");
+    }
     var parameters = method.GetParameters();
     var values = args.Select((arg, i) => parameters[i].ParameterType == typeof(int) ? int.Parse(arg) : scene.objects[arg]).ToArray();
     try
     {
-        method.Invoke(method.DeclaringType == typeof(GameManager) ? scene.gm : scene.blueWave, values);
+        method.Invoke(script, values);
     }
     catch (TargetInvocationException e)
     {
         // As in Unity, a handler's exception is printed and play goes on.
-        Console.WriteLine($"{e.InnerException.GetType().Name}: {e.InnerException.Message}");
+        PrintError(e.InnerException);
     }
+}
+
+void PrintError(Exception e)
+{
+    Console.WriteLine($"{e.GetType().Name}: {e.Message}");
 }
 
 void PrintCanvases()
@@ -95,8 +103,7 @@ string Show(string name)
 {
     if (!scene.objects.TryGetValue(name, out var found))
     {
-        var script = new MonoBehaviour[] { scene.gm, scene.blueWave, scene.hour }
-            .FirstOrDefault(s => s.GetType().GetField(name) != null) ?? throw new ArgumentException($"nothing named {name}");
+        var script = scene.scripts.FirstOrDefault(s => s.GetType().GetField(name) != null) ?? throw new ArgumentException($"nothing named {name}");
         var fieldValue = script.GetType().GetField(name).GetValue(script);
         return fieldValue is UnityEngine.Object named ? named.name : fieldValue?.ToString();
     }

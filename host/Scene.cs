@@ -19,6 +19,7 @@ public class Scene
     public readonly GameManager gm;
     public readonly BlueWave blueWave;
     public readonly HOUR hour;
+    public readonly MonoBehaviour[] scripts;
 
     /// <summary>Begins the level anew, builds the scene and runs its first frame, where Start runs.</summary>
     public static Scene Load()
@@ -34,7 +35,8 @@ public class Scene
         gm = new GameObject("GameManager").AddComponent<GameManager>();
         blueWave = new GameObject("BlueWave").AddComponent<BlueWave>();
         hour = new GameObject("HOUR").AddComponent<HOUR>();
-        foreach (var script in new MonoBehaviour[] { gm, blueWave, hour })
+        scripts = new MonoBehaviour[] { gm, blueWave, hour };
+        foreach (var script in scripts)
         {
             Fill(script);
         }
