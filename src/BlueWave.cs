@@ -238,6 +238,12 @@ public class BlueWave : MonoBehaviour {
 						secret04.enabled = false;
 						wifiWaves.enabled = true;
                     }
+                    else if (secret06Revealed)
+                    {
+                        secret06Revealed = false;
+                        secret06.enabled = false;
+                        wifiWaves.enabled = true;
+                    }
 				break;
 
 			    case 3:

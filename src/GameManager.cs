@@ -172,6 +172,7 @@ public class GameManager : MonoBehaviour
     public Canvas pattinsonEndCanvas;
 
     public bool theendlaunched = false;
+    bool hasstartedPattinsonDialogue = false;
 
     public Scrollbar pattinsonDialogue;
 
@@ -497,8 +498,10 @@ public class GameManager : MonoBehaviour
                 textsoeurettenonlu.enabled = true;
             }else if(areussiatrouverlemdpdumail && hasseenPhotoLab)
             {
-                // This branch neither hides the current canvas nor shows the menu; it only swaps
-                // the mail, RDV and social canvases and lights the news marker.
+                // Besides showing the menu, this branch swaps the mail, RDV and social canvases and lights
+                // the news marker.
+                iClickedThere.enabled = false;
+                menuCanvas.enabled = true;
                 mailCanvas = MailCanvasNewNew;
                 RDVMail=bluewaveachatMail;
                 areussiatrouverlemdpdumail = false;
@@ -562,6 +565,8 @@ public class GameManager : MonoBehaviour
         }
         else if (areussiatrouverlemdpdumail && hasseenPhotoLab)
         {
+            thecanvasIGoFrom.enabled = false;
+            menuCanvas.enabled = true;
             mailCanvas = MailCanvasNewNew;
             RDVMail=bluewaveachatMail;
             areussiatrouverlemdpdumail = false;
@@ -693,8 +698,10 @@ public class GameManager : MonoBehaviour
         {
             hasfoundPattinson=true;
         }
-        if (advancement == 5)
+        // The timed dialogue starts once; opening the entry again does not restart it.
+        if (advancement == 5 && !hasstartedPattinsonDialogue)
         {
+            hasstartedPattinsonDialogue = true;
             StartCoroutine(PattinsonEndRealTimeTavu());
         }
 

@@ -114,7 +114,7 @@ public class JobTests
         Assert.Same(gm.MailCanvasNewNew, gm.mailCanvas);
         Assert.Same(gm.bluewaveachatMail, gm.RDVMail);
         Assert.Same(gm.FbUnlockedCanvas02, gm.fbCanvas);
-        gm.GoToFB(gm.mailInconnu);
+        gm.GoToFB(gm.menuCanvas);
         gm.GoHome(gm.fbCanvas);
         Assert.Equal(new[] { gm.canvasIAfourthTime }, scene.EnabledCanvases);
         Assert.Equal(4, gm.advancement);

@@ -24,7 +24,7 @@ public class SlipTests
         gm.Valider();
         gm.GoBackToMenu(gm.mailInconnu);
 
-        gm.GoToMails(gm.mailInconnu);
+        gm.GoToMails(gm.menuCanvas);
         Assert.True(scene.Get<Canvas>("MailCanvasNewNew").enabled);
         gm.GoToMailRDV(gm.mailCanvas);
         Assert.True(gm.bluewaveachatMail.enabled);
