@@ -28,7 +28,7 @@ public class HOUR : MonoBehaviour
         for (int i = 0; i < hourText.Length; ++i)
         {
             // mise à jour du text
-            hourText[i].text = string.Format("{0}:{1:00}", (int)t / 60, (int)t % 60);
+            hourText[i].text = string.Format("{0}:{1:00}", t / 60, t % 60);
         }
     }
 
