@@ -603,11 +603,11 @@ public class GameManager : MonoBehaviour
         contactCanvas.enabled = true;
     }
 
-    public void GoToMails(Canvas theVancasIGoFrom)
+    public void GoToMails(Canvas theCanvasIGoFrom)
     {
         // Mail stays closed until advancement reaches 1; before that the call does nothing.
         if(advancement >= 1) { 
-            theVancasIGoFrom.enabled = false;
+            theCanvasIGoFrom.enabled = false;
             mailCanvas.enabled= true;
         }
         
@@ -799,9 +799,9 @@ public class GameManager : MonoBehaviour
         SylvieContact.enabled = true;
     }
 
-    public void GoToMyContact(Canvas lol)
+    public void GoToMyContact(Canvas iGOFrom)
     {
-        lol.enabled = false;
+        iGOFrom.enabled = false;
         myContact.enabled = true;
     }
 
@@ -843,9 +843,9 @@ public class GameManager : MonoBehaviour
        agentBluePhoto.enabled = true;
     }
 
-    public void GoToMinistreYuriPhoto(Canvas l)
+    public void GoToMinistreYuriPhoto(Canvas iGoFrom)
     {
-        l.enabled = false;
+        iGoFrom.enabled = false;
         ministreYuriPhoto.enabled = true;
     }
 
@@ -874,9 +874,9 @@ public class GameManager : MonoBehaviour
         
     }
 
-    public void GoToconcertPhoto(Canvas lolilol)
+    public void GoToconcertPhoto(Canvas whereIGoFrom)
     {
-        lolilol.enabled = false;
+        whereIGoFrom.enabled = false;
         concertPhotoCanvas.enabled = true;
     }
 
