@@ -411,7 +411,7 @@ public class GameManager : MonoBehaviour
         }
         else if (enteredBlueCode.Length == 7)
         {
-            bool isTrue = true;
+            bool codeMatches = true;
 
             // Compares position by position; the first mismatch re-enables every keypad button,
             // clears the attempt and shows the error.
@@ -419,7 +419,7 @@ public class GameManager : MonoBehaviour
             {
                 if (enteredBlueCode[i] != blueWaveCodeSolution[i])
                 {
-                    isTrue = false;
+                    codeMatches = false;
                     for (int a = 0; a < bluecodetexts.Length; a++)
                     {
                         bluecodetexts[a].interactable = true;
@@ -429,7 +429,7 @@ public class GameManager : MonoBehaviour
                     break;
                 }
             }
-            if (isTrue)
+            if (codeMatches)
             {
                 wAVECanvas02.enabled = true;
                 wAVECanvas.enabled = false;
